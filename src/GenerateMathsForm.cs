@@ -57,7 +57,7 @@ namespace GenerateCertainMathsTools
             }
             else if (!int.TryParse(this.tbRowLimit.Text.Trim(), out nSeperateNumber))
             {
-                message = "您选择的生成多少试题数值不合法";
+                message = "您选择的每行几道题数值不合法";
             }
             else
             {

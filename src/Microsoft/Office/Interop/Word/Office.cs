@@ -187,6 +187,43 @@ namespace Microsoft.Office.Interop.Word
         Range Content { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x29)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
+    [ComImport, Guid("00020952-0000-0000-C000-000000000046"), TypeIdentifier, DefaultMember("Name")]
+    public interface Font
+    {
+        [DispId(130)]
+        int Bold { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(130)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(130)] [param: In] set; }
+
+        [DispId(141)]
+        float Size { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(141)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(141)] [param: In] set; }
+
+        [DispId(142)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(142)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(142)] [param: MarshalAs(UnmanagedType.BStr)] [param: In] set; }
+    }
+
+    [ComImport, Guid("00020953-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface ParagraphFormat
+    {
+        [DispId(101)]
+        WdParagraphAlignment Alignment { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(101)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(101)] [param: In] set; }
+
+        [DispId(110)]
+        WdLineSpacing LineSpacingRule { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(110)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(110)] [param: In] set; }
+    }
+
+    /// <summary>
+    /// The CoClass makes `new Application()` create ApplicationClass, the stand-in for Word in
+    /// stubs/Word.
+    /// </summary>
+    [ComImport, Guid("00020970-0000-0000-C000-000000000046"), TypeIdentifier, CoClass(typeof(ApplicationClass))]
+    public interface Application : _Application
+    {
+    }
+
+    [ComImport, Guid("0002096B-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Document : _Document
+    {
+    }
+
     [ComImport, TypeIdentifier, Guid("0002096C-0000-0000-C000-000000000046"), DefaultMember("Item")]
     public interface Documents : IEnumerable
     {
