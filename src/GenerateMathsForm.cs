@@ -25,6 +25,7 @@ namespace GenerateCertainMathsTools
             {
                 this.tbFileSavePath.Text = folder.SelectedPath.Trim();
             }
+            folder.Dispose();
         }
 
         /// <summary>

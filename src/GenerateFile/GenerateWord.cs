@@ -58,7 +58,7 @@ namespace GenerateCertainMathsTools.GenerateFile
                 }
                 for (int i = 0; i < nCountTemp; i++)
                 {
-                    strLineContent += String.Format("{0}    ", generatedMaths[i]);
+                    strLineContent += String.Format("{0}{1}", generatedMaths[i], SeperateMark);
                     // Each time the running count reaches a multiple of EachLineHasMarkCount, a
                     // new paragraph takes the accumulated row. With 4 per row, 10 exercises give
                     // rows of 4, 4, and 2 left in strLineContent.

@@ -51,6 +51,23 @@ namespace GenerateCertainMathsTools.Utils
             {
                 return false;
             }
+            // A list that already holds the requested count gets nothing more, since the end test
+            // below only runs after a question is added.
+            if (AllPerfects.Count >= generateMaxCount)
+            {
+                return true;
+            }
+            // Only so many different questions exist under the limit (mixed mode draws no minus
+            // under a limit of 1). A window that holds them all would never take another, so it is
+            // kept one short of that.
+            long nSums = (long)nGenerateMaxNumber * nGenerateMaxNumber - (long)(nGenerateMaxNumber - 1) * (nGenerateMaxNumber - 2) / 2;
+            long nDifferences = (long)nGenerateMaxNumber * (nGenerateMaxNumber + 1) / 2;
+            long nDistinct = generateType == EnumGenerateType.GenerateTypeAdd || nGenerateMaxNumber == 1 && generateType == EnumGenerateType.GenerateTypeAddAndReduce ? nSums
+                : generateType == EnumGenerateType.GenerateTypeReduce ? nDifferences : nSums + nDifferences;
+            if (nMinimumDifferenceNumber >= nDistinct)
+            {
+                nMinimumDifferenceNumber = (int)nDistinct - 1;
+            }
             bool bReturn = false;
             bool bGenerateEnd = false;
             List<string> differenceMark = new List<string>();
@@ -98,15 +115,15 @@ namespace GenerateCertainMathsTools.Utils
                     // 2*limit pairs; a limit of 10 gives 20 pairs with each operand in 0..9.
                     for (int i = 0; i < nGenerateMaxNumber * 2; i++)
                     {
-                        // The seed is ticks mod 50000, so it repeats if ticks have not changed
-                        // since the last seed. The wait below separates the seeds.
-                        Random r1 = new Random((int)(DateTime.Now.Ticks % 50000));
+                        // The seed is the low part of the ticks, so it repeats if ticks have not
+                        // changed since the last seed. The wait below separates the seeds.
+                        Random r1 = new Random((int)DateTime.Now.Ticks);
                         left.Add(r1.Next(nGenerateMaxNumber));
                         this.EventWait.WaitOne(5);
                     }
                     for (int i = 0; i < nGenerateMaxNumber * 2; i++)
                     {
-                        Random r2 = new Random((int)(DateTime.Now.Ticks % 50000));
+                        Random r2 = new Random((int)DateTime.Now.Ticks);
                         right.Add(r2.Next(nGenerateMaxNumber));
                         this.EventWait.WaitOne(5);
                     }
@@ -120,7 +137,7 @@ namespace GenerateCertainMathsTools.Utils
                     {
                         if (generateType == EnumGenerateType.GenerateTypeAddAndReduce)
                         {
-                            Random r = new Random((int)(DateTime.Now.Ticks % 50000));
+                            Random r = new Random((int)DateTime.Now.Ticks);
                             // In mixed mode the sign comes from the parity of a random value below
                             // the limit.
                             if (r.Next(nGenerateMaxNumber) % 2 == 0)

@@ -29,7 +29,7 @@ namespace GenerateCertainMathsTools.Tests
 
         internal static string Row(IEnumerable<string> questions)
         {
-            return string.Concat(questions.Select(q => q + "    "));
+            return string.Concat(questions.Select(q => q + "  "));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using GenerateCertainMathsTools.Utils;
 using Xunit;
 
@@ -31,6 +32,12 @@ namespace GenerateCertainMathsTools.Tests
                 string[] expected = type == EnumGenerateType.GenerateTypeAdd ? new[] { "+" } : type == EnumGenerateType.GenerateTypeReduce ? new[] { "-" } : new[] { "+", "-" };
                 Assert.Equal(expected, signs);
             }
+
+            // A count of 0, and a list that already holds the count, get nothing more.
+            GenerateCertainMaths again = new GenerateCertainMaths();
+            Task<bool> calls = Task.Run(() => again.Generate(10, 10, 0) && again.Generate(10, 10, 20) && again.Generate(10, 10, 20));
+            Assert.True(calls.Wait(30000) && calls.Result);
+            Assert.Equal(20, again.AllPerfects.Count);
         }
 
         [Fact]
@@ -51,6 +58,14 @@ namespace GenerateCertainMathsTools.Tests
             GenerateCertainMaths off = new GenerateCertainMaths();
             Assert.True(off.Generate(1, 0, 5, EnumGenerateType.GenerateTypeAdd));
             Assert.Equal(Enumerable.Repeat("0 + 0 =(   )", 5), off.AllPerfects);
+
+            // Under a limit of 2 only four sums exist, so a window of 10 keeps three and the fifth
+            // question is the first again.
+            GenerateCertainMaths tooFew = new GenerateCertainMaths();
+            Task<bool> generate = Task.Run(() => tooFew.Generate(2, 10, 5, EnumGenerateType.GenerateTypeAdd));
+            Assert.True(generate.Wait(30000) && generate.Result);
+            Assert.Equal(4, tooFew.AllPerfects.Take(4).Distinct().Count());
+            Assert.Equal(tooFew.AllPerfects[0], tooFew.AllPerfects[4]);
         }
 
         [Fact]
