@@ -20,8 +20,6 @@ namespace GenerateCertainMathsTools.GenerateFile
             bool result = false;
             Application myApp = null;
             Document myDoc = null;
-            String fileSavePathT = fileSavePath;
-            int nCountTemp = nMaxCount;
             String strLineContent = String.Empty;
             try
             {
@@ -52,11 +50,11 @@ namespace GenerateCertainMathsTools.GenerateFile
                 paraParagraphs = myDoc.Paragraphs;
                 defaultT = System.Reflection.Missing.Value;
                 paraParagraphs.Add(ref defaultT);
-                if (nCountTemp > generatedMaths.Count)
+                if (nMaxCount > generatedMaths.Count)
                 {
-                    nCountTemp = generatedMaths.Count;
+                    nMaxCount = generatedMaths.Count;
                 }
-                for (int i = 0; i < nCountTemp; i++)
+                for (int i = 0; i < nMaxCount; i++)
                 {
                     strLineContent += String.Format("{0}{1}", generatedMaths[i], SeperateMark);
                     // Each time the running count reaches a multiple of EachLineHasMarkCount, a
@@ -87,17 +85,17 @@ namespace GenerateCertainMathsTools.GenerateFile
 
                 // This ensures exactly one separator before the file name. fileOutputNameFormat
                 // receives nMaxNumber as {0}, so a format "{0}.doc" with 20 gives "20.doc".
-                if (!fileSavePathT.EndsWith("\\"))
+                if (!fileSavePath.EndsWith("\\"))
                 {
-                    fileSavePathT += "\\";
+                    fileSavePath += "\\";
                 }
-                fileSavePathT += String.Format(fileOutputNameFormat, nMaxNumber);
+                fileSavePath += String.Format(fileOutputNameFormat, nMaxNumber);
                 //Word设置
                 myDoc.Content.Select();
                 myApp.ActiveWindow.Selection.Font.Name = "宋体";
                 myApp.ActiveWindow.Selection.Font.Size = 12;
                 myApp.ActiveWindow.Selection.ParagraphFormat.LineSpacingRule = WdLineSpacing.wdLineSpace1pt5;
-                myDoc.SaveAs(fileSavePathT, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                myDoc.SaveAs(fileSavePath, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
 
                 result = true;
             }
